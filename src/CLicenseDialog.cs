@@ -197,16 +197,13 @@ namespace licensing
 			{
 				// Controls are matched on their full type name, so a subclass of Button, Label or
 				// Panel falls to the default case and is not set up.
-				String controlType = (String)currentControl.GetType().ToString();
+				String controlType = currentControl.GetType().ToString();
 
 				switch(controlType)
 				{
 					case(CLicenseConstants.CONTROL_PANEL):
-						Panel mpanel						= (Panel)currentControl;
-						Control.ControlCollection mcontrols = mpanel.Controls;
-
 						//-- Recursive call.
-						MapControlsAndEvents(mcontrols);
+						MapControlsAndEvents(currentControl.Controls);
 
 						break;
 					case(CLicenseConstants.CONTROL_LABEL):
