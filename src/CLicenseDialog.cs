@@ -254,7 +254,7 @@ namespace licensing
 		/// </summary>
 		public Boolean VerifyLicense(int featureID)
 		{
-			string labelOne, labelTwo, labelThree, labelFour;
+			string infoText, contactText;
 
 			try
 			{
@@ -279,11 +279,11 @@ namespace licensing
 						LBL_ERROR_NUMBER.Text					= e.ErrorID.ToString(CultureInfo.InvariantCulture);
 						LBL_ERROR_MESSAGE.Text					= resourceHandler.GetString(CLicenseConstants.LIC_LONGGONE);
 
-						labelOne								= resourceHandler.GetString(CLicenseConstants.LIC_LONGGONE_INFO);
-						labelTwo								= resourceHandler.GetString(CLicenseConstants.LIC_CONTACT);
+						infoText								= resourceHandler.GetString(CLicenseConstants.LIC_LONGGONE_INFO);
+						contactText								= resourceHandler.GetString(CLicenseConstants.LIC_CONTACT);
 						// The %1 token in the info text is replaced with the contact text.
-						labelOne								= labelOne.Replace(CLicenseConstants.MODULUS_ONE, labelTwo);
-						LBL_INSTRUCTION_MESSAGE.Text			= labelOne;
+						infoText								= infoText.Replace(CLicenseConstants.MODULUS_ONE, contactText);
+						LBL_INSTRUCTION_MESSAGE.Text			= infoText;
 
 						DisableAuthButton();
 						return false;
@@ -291,10 +291,10 @@ namespace licensing
 						LBL_ERROR_NUMBER.Text					= e.ErrorID.ToString(CultureInfo.InvariantCulture);
 						LBL_ERROR_MESSAGE.Text					= resourceHandler.GetString(CLicenseConstants.LIC_INVALID_GENERAL);
 
-						labelThree								= resourceHandler.GetString(CLicenseConstants.LIC_INVALID_GENERAL_INFO);
-						labelFour								= resourceHandler.GetString(CLicenseConstants.LIC_CONTACT);
-						labelThree								= labelThree.Replace(CLicenseConstants.MODULUS_ONE, labelFour);
-						LBL_INSTRUCTION_MESSAGE.Text			= labelThree;
+						infoText								= resourceHandler.GetString(CLicenseConstants.LIC_INVALID_GENERAL_INFO);
+						contactText								= resourceHandler.GetString(CLicenseConstants.LIC_CONTACT);
+						infoText								= infoText.Replace(CLicenseConstants.MODULUS_ONE, contactText);
+						LBL_INSTRUCTION_MESSAGE.Text			= infoText;
 						break;
 				}
 				
