@@ -39,9 +39,8 @@ namespace licensing
 		{
 			// The class name and function name are joined with ", ", so CLicenseDialog gives
 			// "licensing.CLicenseDialog, CLicenseDialog".
-			CCustomException ex		= new CCustomException(errorID, COMP_SOURCE,
-															className + COMMA_SPACE + functionName, trace);
-			return (ex);
+			return (new CCustomException(errorID, COMP_SOURCE,
+											className + COMMA_SPACE + functionName, trace));
 		}
 	}
 }

@@ -81,10 +81,9 @@ namespace licensing
 				|| !Directory.Exists(path)
 				|| resHandler==null)
 			{
-				CCustomException ex = CCustomExceptionHandler.CreateException(ERR_LIC_GENERAL,
-																				GetType().ToString(), "CLicenseDialog",
-																				System.Environment.StackTrace);
-				throw(ex);
+				throw(CCustomExceptionHandler.CreateException(ERR_LIC_GENERAL,
+																GetType().ToString(), "CLicenseDialog",
+																System.Environment.StackTrace));
 			}
 
 			try
@@ -146,10 +145,9 @@ namespace licensing
 				|| !Directory.Exists(path)
 				|| resHandler==null)
 			{
-				CCustomException ex = CCustomExceptionHandler.CreateException(ERR_LIC_GENERAL,
+				throw(CCustomExceptionHandler.CreateException(ERR_LIC_GENERAL,
 					GetType().ToString(), "CLicenseDialog",
-					System.Environment.StackTrace);
-				throw(ex);
+					System.Environment.StackTrace));
 			}
 
 			try
@@ -306,10 +304,9 @@ namespace licensing
 				{
 					//-- Add this function to the stack track
 					e.Source						= e.Source + "| " + e.Message;
-					CCustomException ex				= new CCustomException(	ERR_LIC_VERIFY, 
-																			e.Source, "VerifyLicense",
-																			e.Source + e.StackTrace);
-					throw(ex);
+					throw(new CCustomException(	ERR_LIC_VERIFY, 
+												e.Source, "VerifyLicense",
+												e.Source + e.StackTrace));
 				}
 				CCustomException.Rethrow(e);
 				// Not reached after Rethrow but needed so every path returns a value.
