@@ -120,7 +120,7 @@ namespace licensing
 				// "3456|source", before the rethrow.
 				if(!CCustomException.CheckErrorIDExsists(ex))
 				{
-					ex.Source			= ERR_LIC_UNKNOWN + "|" + ex.Source;
+					ex.Source			= ERR_LIC_UNKNOWN + CLicenseConstants.PIPE + ex.Source;
 				}
 				CCustomException.Rethrow(ex);
 			}
@@ -177,7 +177,7 @@ namespace licensing
 			{
 				if(!CCustomException.CheckErrorIDExsists(ex))
 				{
-					ex.Source			= ERR_LIC_UNKNOWN + "|" + ex.Source;
+					ex.Source			= ERR_LIC_UNKNOWN + CLicenseConstants.PIPE + ex.Source;
 				}
 				CCustomException.Rethrow(ex);
 			}
@@ -382,7 +382,7 @@ namespace licensing
 			{
 				if(!CCustomException.CheckErrorIDExsists(ex))
 				{
-					ex.Source			=  ERR_LIC_GENERATEAUTH +"|" + ex.Source;
+					ex.Source			=  ERR_LIC_GENERATEAUTH + CLicenseConstants.PIPE + ex.Source;
 				}
 				throw(ex);
 			}
@@ -406,7 +406,7 @@ namespace licensing
 			{
 				// Every failure here gets ERR_LIC_COPY added to its source, even when an error ID
 				// is already present.
-				ex.Source			= ERR_LIC_COPY + "|" + ex.Source;
+				ex.Source			= ERR_LIC_COPY + CLicenseConstants.PIPE + ex.Source;
 				CCustomException.Rethrow(ex);
 			}
 		}
